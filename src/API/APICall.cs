@@ -25,7 +25,7 @@ namespace JallaDex.API
             ApiAuthorizationResult result = new ApiAuthorizationResult();
             try
             {
-                var url = "https://sso.signin-service.example";
+                var url = System.Configuration.ConfigurationManager.AppSettings["SignInUri"];
                 using (var client = new HttpClient())
                 {
                     client.BaseAddress = new Uri(url);

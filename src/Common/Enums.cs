@@ -62,8 +62,9 @@ namespace JallaDex.Common
     public enum ImageStatus
     {
         SaveOK = 1,
-        BarcodeOK = 2,
+        ReadyToUpload = 2,
         CloudUploadOK = 3,
+        UploadedToEndPoint = CloudUploadOK,
 
     }
 
@@ -98,8 +99,8 @@ namespace JallaDex.Common
 
     public enum ScanSource
     {
-        Scanner = 1,
+        Scanned = 1,
 
-        Import = 2,
+        Imported = 2,
     }
 }

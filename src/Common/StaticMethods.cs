@@ -20,7 +20,7 @@ namespace JallaDex.Common
 {
     public static class StaticMethods
     {
-        private static readonly string ReportUriPrefix = "https://report-templates.example/WinAppRpt/";
+        private static readonly string ReportUriPrefix = System.Configuration.ConfigurationManager.AppSettings["ReportUriPrefix"];
         
         public static string GetImageDocumentTypeName(int docTypeId)
         {
@@ -271,8 +271,8 @@ namespace JallaDex.Common
                     };
                     PageSettings pageSetting = new PageSettings();
 
-                    rdoc.PrintOptions.PaperSource = PaperSource.Auto;
-                    rdoc.PrintOptions.PaperSize = PaperSize.DefaultPaperSize;
+                    rdoc.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
+                    rdoc.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.DefaultPaperSize;
 
                     rdoc.PrintToPrinter(printerSetting, pageSetting, false);
 

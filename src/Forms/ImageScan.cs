@@ -1077,7 +1077,7 @@ namespace JallaDex.Forms
                         Reference = "",
                         DocumentDate = DTScanDate.Value,
                         Status = (int)ImageStatus.SaveOK,
-                        ScanSource = (int)ScanSource.Scanned,
+                        ScanSource = (int)ScanSource.Imported,
                         FileId = _fileId,
                         JobStatusId = (int)(long)cbJobStatus.SelectedValue,
                         JobStatusName = cbJobStatus.Text
