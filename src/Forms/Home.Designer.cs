@@ -69,7 +69,6 @@ namespace JallaDex.Forms
             Name = "Home";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Home";
-            WindowState = System.Windows.Forms.FormWindowState.Maximized;
             Load += Home_Load;
             StsMain.ResumeLayout(false);
             StsMain.PerformLayout();

@@ -76,7 +76,7 @@ namespace JallaDex.Forms
             StaticKeys.BaseApiUri = token.ApiUri.Trim().TrimEnd('/') + "/";
             StaticKeys.CurrentUserEmail = login.Email;
             StaticKeys.CurrentUserName = token.UserName;
-            StaticKeys.CurrentUserEndPointId = login.EndPointId;
+            StaticKeys.CurrentUserEndPointId = result.EndPoints?.Count == 1 ? result.EndPoints[0].Id : login.EndPointId;
             StaticKeys.CurrentUserPassword = login.Password.ToEncryptedText();
             SaveLastUser(login);
 
@@ -91,7 +91,7 @@ namespace JallaDex.Forms
                 var lastUser = context.LastUsers.FirstOrDefault() ?? context.LastUsers.Add(new LastUser());
                 lastUser.UName = login.Email;
                 lastUser.UPass = ChkRemember.Checked ? StaticKeys.CurrentUserPassword : "";
-                lastUser.Company = (int)login.EndPointId;
+                lastUser.Company = (int)StaticKeys.CurrentUserEndPointId;
                 lastUser.ShowNext = ChkRemember.Checked ? 1 : 0;
                 context.SaveChanges();
             }
