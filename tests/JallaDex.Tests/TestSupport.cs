@@ -30,9 +30,9 @@ namespace JallaDex.Tests
         private readonly List<Form> shown = new List<Form>();
 
         /// <summary>
-        /// Set by a test to answer the next modal dialog; by default a dialog is closed with Cancel.
+        /// Answers for the next modal dialogs, in order; a dialog with no answer left is cancelled.
         /// </summary>
-        protected Action<Form> AnswerDialog;
+        protected readonly Queue<Action<Form>> Answers = new Queue<Action<Form>>();
 
         static AppTest()
         {
@@ -56,12 +56,9 @@ namespace JallaDex.Tests
                 {
                     dialogTimer.Stop();
                     Dialogs.Add(form.Text);
-                    Console.WriteLine("dialog: " + form.Text + " " + string.Join(" | ", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.Name + "=" + f.GetValue(form))));
-                    var answer = AnswerDialog;
-                    AnswerDialog = null;
-                    if (answer != null)
+                    if (Answers.Count > 0)
                     {
-                        answer(form);
+                        Answers.Dequeue()(form);
                     }
                     else
                     {
@@ -152,8 +149,28 @@ namespace JallaDex.Tests
             Field<TextBox>(login, "TxtEmail").Text = email;
             Field<TextBox>(login, "TxtPassword").Text = password;
             Click(login, "BtLogin_Click");
-            Pump(() => login.DialogResult == DialogResult.OK);
+            var endPoints = Field<ComboBox>(login, "cbEndPoint");
+            Pump(() => login.DialogResult == DialogResult.OK || endPoints.Items.Count > 0);
+            if (login.DialogResult != DialogResult.OK)
+            {
+                // Several end points: the first one is taken.
+                Click(login, "BtLogin_Click");
+                Pump(() => login.DialogResult == DialogResult.OK);
+            }
             return login.WindowsMenu;
+        }
+
+        /// <summary>
+        /// Opens a screen from the main window's menu and returns it.
+        /// </summary>
+        protected T OpenFromMenu<T>(Home home, string section, string module) where T : Form
+        {
+            var sectionItem = Field<MenuStrip>(home, "MnuMain").Items.Cast<ToolStripMenuItem>().Single(i => i.Text == section);
+            sectionItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == module).PerformClick();
+            Application.DoEvents();
+            var form = home.MdiChildren.OfType<T>().Last();
+            shown.Add(form);
+            return form;
         }
 
         /// <summary>
