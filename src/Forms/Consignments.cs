@@ -72,7 +72,7 @@ namespace JallaDex.Forms
             DgJobs.Rows.Clear();
             foreach (var j in result.JobsList)
             {
-                int rIdx = DgJobs.Rows.Add(j.Reference, StaticMethods.GetJobTypeName(j.JobTypeId), j.JobStatus, j.CustomerName,
+                int rIdx = DgJobs.Rows.Add(j.Reference, StaticMethods.GetJobTypeName(j.JobTypeId), StaticMethods.GetComboItemTextFromId(cbJobStatus, j.JobStatusId), j.CustomerName,
                     j.SenderName, j.SenderTownName, j.ReceiverName, j.ReceiverTownName,
                     string.Format("{0:dd/MM/yyyy}", j.PlannedPudate), string.Format("{0:dd/MM/yyyy}", j.PlannedDeldate),
                     j.QtyTotal, j.Kgtotal, j.TotalPrice);

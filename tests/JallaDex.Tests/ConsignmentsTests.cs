@@ -36,6 +36,7 @@ namespace JallaDex.Tests
             Click(screen, "BtSearch_Click");
             Pump(() => grid.Rows.Count == 1);
             Assert.Equal("CN100002", grid.Rows[0].Cells["ColReference"].Value);
+            Assert.Equal("In Transit", grid.Rows[0].Cells["ColStatus"].Value);
 
             Field<ComboBox>(screen, "cbJobStatus").SelectedValue = 0L;
             Click(screen, "BtSearch_Click");
