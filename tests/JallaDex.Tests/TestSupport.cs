@@ -17,9 +17,9 @@ using Xunit;
 namespace JallaDex.Tests
 {
     /// <summary>
-    /// Runs the program's start on a temporary home (LocalApplicationData and Documents point
-    /// there through the environment) and drives forms the way a user would. The stand-in servers
-    /// of stubs/servers must be running.
+    /// Runs the program's start with LocalApplicationData in a temporary folder (set through the
+    /// environment) and drives forms the way a user would. The stand-in servers of stubs/servers
+    /// must be running; .ci/run also gives the test run a temporary HOME for the Documents folder.
     /// </summary>
     public abstract class AppTest : IDisposable
     {
@@ -36,7 +36,6 @@ namespace JallaDex.Tests
 
         static AppTest()
         {
-            Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, ".local/share"));
             Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", "http://127.0.0.1:5281");
             Environment.SetEnvironmentVariable("GDPICTURE_SCANNER_DIR", Path.Combine(StubsDir, "pages"));
