@@ -93,13 +93,13 @@ namespace JallaDex.Common
 
         public static async void ValidateLogin()
         {
-            if ((StaticKeys.CurrentUserTokenExpairy - DateTime.Today).Hours < 1)
+            if ((StaticKeys.CurrentUserTokenExpairy - DateTime.Now).TotalHours < 1)
             {
                 if (await APICall.GetTokenValidation())
                 {
                     //renew token
                     var jwt = await APICall.GetTokenRenew();
-                    if (jwt.Token.Trim() == "")
+                    if ((jwt.Token ?? "").Trim() == "")
                     {
                         MessageBox.Show("Failed to renew user token! System will log off after this message.",
                             "error!",

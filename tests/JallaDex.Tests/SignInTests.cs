@@ -75,9 +75,19 @@ namespace JallaDex.Tests
         }
 
         [Fact]
-        public void InvalidTokenIsRenewedBySigningInAgain()
+        public void TokenIsRenewedNearExpiryAndSignedInAgainWhenInvalid()
         {
             SignIn();
+            // A token that runs out days ahead is kept; one that runs out within the hour is renewed.
+            var token = StaticKeys.CurrentUserToken;
+            StaticKeys.CurrentUserTokenExpairy = System.DateTime.Today.AddDays(2);
+            StaticMethods.ValidateLogin();
+            Settle();
+            Assert.Equal(token, StaticKeys.CurrentUserToken);
+            StaticKeys.CurrentUserTokenExpairy = System.DateTime.Now.AddMinutes(30);
+            StaticMethods.ValidateLogin();
+            Pump(() => StaticKeys.CurrentUserToken != token);
+
             StaticKeys.CurrentUserToken = "not-a-token";
             StaticMethods.ValidateLogin();
             Pump(() => StaticKeys.CurrentUserToken != "not-a-token");
