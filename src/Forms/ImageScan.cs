@@ -591,6 +591,7 @@ namespace JallaDex.Forms
         private Scan SaveScanChanges(Scan scan, FormMode entrymode)
         {
             string oldPath = "";
+            bool saved = false;
             try
             {
                 if (entrymode == FormMode.AddMode)
@@ -627,6 +628,7 @@ namespace JallaDex.Forms
                         context.SaveChanges();
                     }
                 }
+                saved = true;
             }
             catch (Exception ex)
             {
@@ -634,8 +636,9 @@ namespace JallaDex.Forms
             }
             finally
             {
-                // Delete the image files if Operation is Delete or Uploaded to cloud
-                if ((scan.Status == (int)ImageStatus.CloudUploadOK && entrymode == FormMode.EditMode) || entrymode == FormMode.DeleteMode)
+                // Delete the image files if Operation is Delete or Uploaded to cloud, once the
+                // database change is saved.
+                if (saved && ((scan.Status == (int)ImageStatus.CloudUploadOK && entrymode == FormMode.EditMode) || entrymode == FormMode.DeleteMode))
                 {
                     try
                     {

@@ -295,6 +295,18 @@ namespace JallaDex.Tests
             Assert.Equal("CN300001", Rows()[0].Reference);
             Assert.True(File.Exists(row.ImagePath));
 
+            // An upload the database refuses to record keeps the local file.
+            var uploaded = new Scan { Id = row.Id, DocTypeId = 0, ImagePath = "http://127.0.0.1:5281/x.png", Reference = "CN300001", Status = (int)ImageStatus.CloudUploadOK };
+            using (var context = new BravadexContext())
+            {
+                context.Database.ExecuteSqlCommand("CREATE TRIGGER RefuseEdit BEFORE UPDATE ON Scan BEGIN SELECT RAISE(ABORT, 'refused'); END");
+                Call(scan, "SaveScanChanges", uploaded, FormMode.EditMode);
+                context.Database.ExecuteSqlCommand("DROP TRIGGER RefuseEdit");
+            }
+            Assert.Equal(new[] { "Failed." }, Dialogs);
+            Assert.Equal((int)ImageStatus.ReadyToUpload, Rows()[0].Status);
+            Assert.True(File.Exists(row.ImagePath));
+
             Call(scan, "SaveScanChanges", new Scan { Id = row.Id, DocTypeId = (int)ImgDocType.ChargeCopy, ImagePath = "http://127.0.0.1:5281/x.png", Reference = "CN300001", Status = (int)ImageStatus.CloudUploadOK }, FormMode.EditMode);
             Assert.Equal((int)ImgDocType.ChargeCopy, Rows()[0].DocTypeId);
             Assert.False(File.Exists(row.ImagePath));
