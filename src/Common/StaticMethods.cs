@@ -248,9 +248,10 @@ namespace JallaDex.Common
 
         public static bool PrintReportTemplate(string ReportName, DataSet MainDS,string printerName,  DataSet SubReportDS = null)
         {
+            ReportDocument rdoc = null;
             try
             {
-                ReportDocument rdoc = new ReportDocument();
+                rdoc = new ReportDocument();
 
                 if (File.Exists(StaticKeys.ReportPath + @"\" + ReportName))
                 {
@@ -287,6 +288,12 @@ namespace JallaDex.Common
             {
                 MessageBox.Show(ex.Message, "error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
+            }
+            finally
+            {
+                // Closing releases the report's engine job; disposing frees the document.
+                rdoc?.Close();
+                rdoc?.Dispose();
             }
         }
 

@@ -14,7 +14,7 @@ using System.Linq;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : IDisposable
     {
         private string templateText = "";
         private DataSet dataSource;
@@ -55,6 +55,21 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void SetDataSource(DataSet dataSet)
         {
             dataSource = dataSet;
+        }
+
+        /// <summary>
+        /// Unloads the template and lets go of the data set.
+        /// </summary>
+        public void Close()
+        {
+            templateText = "";
+            FileName = "";
+            dataSource = null;
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
 
         /// <summary>
