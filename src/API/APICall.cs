@@ -220,7 +220,7 @@ namespace JallaDex.API
 
             try
             {
-                IAmazonS3 s3Client = new AmazonS3Client(StaticKeys.S3AccessKey, StaticKeys.S3SecretKey, RegionEndpoint.APSoutheast2);
+                using IAmazonS3 s3Client = new AmazonS3Client(StaticKeys.S3AccessKey, StaticKeys.S3SecretKey, RegionEndpoint.APSoutheast2);
 
                 var uploadRequest = new TransferUtilityUploadRequest
                 {
@@ -230,7 +230,7 @@ namespace JallaDex.API
                     Key = "WinApp/" + uploadFileName
                 };
 
-                TransferUtility fileTransferUtility = new TransferUtility(s3Client);
+                using TransferUtility fileTransferUtility = new TransferUtility(s3Client);
                 await fileTransferUtility.UploadAsync(uploadRequest);
             }
             catch (AmazonS3Exception ex)

@@ -349,7 +349,7 @@ namespace JallaDex.Common
 
                     if (!File.Exists(localPath) || RewriteAll)
                     {
-                        string err = await DownloadFileFromUri(ReportUriPrefix + item.Value, localPath);
+                        string err = await DownloadFileFromUri(ReportUriPrefix + rName, localPath);
                         if (!String.IsNullOrEmpty(err))
                         {
                             MessageBox.Show(err);

@@ -100,7 +100,7 @@ namespace JallaDex.Forms
 
                         gdPictureImaging.TwainSetResolution(300);
                         gdPictureImaging.TwainSetPixelType(TwainPixelType.TWPT_RGB);
-                        gdPictureImaging.TwainSetBitDepth(4);
+                        gdPictureImaging.TwainSetBitDepth(24);
 
                         // The loop keeps acquiring while the TWAIN state stays above "source
                         // enabled", which means the feeder still has pages pending.
