@@ -26,16 +26,16 @@ namespace JallaDex.Common
         {
             switch (docTypeId)
             {
-                case 32:
+                case (int)ImgDocType.Pod:
                     return "POD";
 
-                case 33:
+                case (int)ImgDocType.ChargeCopy:
                     return "Charge Copy";
 
-                case 34:
+                case (int)ImgDocType.Subdocket:
                     return "Subdocket";
 
-                case 250:
+                case (int)ImgDocType.Attachment:
                     return "Attachment";
             }
             return "";
@@ -44,11 +44,11 @@ namespace JallaDex.Common
         {
             switch (statusId)
             {
-                case 1:
+                case (int)ImageStatus.SaveOK:
                     return Resources.SavedOK;
-                case 2:
+                case (int)ImageStatus.ReadyToUpload:
                     return Resources.BarcodeOK;
-                case 3:
+                case (int)ImageStatus.CloudUploadOK:
                     return Resources.ClodUploadOK;
             }
 
@@ -64,10 +64,10 @@ namespace JallaDex.Common
         {
             List<ApiDropdownVM> items = new List<ApiDropdownVM>
             {
-                new ApiDropdownVM {Text = ImgDocType.Pod.ToString(), Id = 32},
-                new ApiDropdownVM {Text = ImgDocType.ChargeCopy.ToString(), Id = 33},
-                new ApiDropdownVM {Text = ImgDocType.Subdocket.ToString(), Id = 34},
-                new ApiDropdownVM {Text = ImgDocType.Attachment.ToString(), Id = 250}
+                new ApiDropdownVM {Text = ImgDocType.Pod.ToString(), Id = (int)ImgDocType.Pod},
+                new ApiDropdownVM {Text = ImgDocType.ChargeCopy.ToString(), Id = (int)ImgDocType.ChargeCopy},
+                new ApiDropdownVM {Text = ImgDocType.Subdocket.ToString(), Id = (int)ImgDocType.Subdocket},
+                new ApiDropdownVM {Text = ImgDocType.Attachment.ToString(), Id = (int)ImgDocType.Attachment}
 
             };
             if (includeAllOption)
@@ -139,17 +139,17 @@ namespace JallaDex.Common
             }
         }
 
-        public static string GetJobTypeName(int docTypeId)
+        public static string GetJobTypeName(int jobTypeId)
         {
-            switch (docTypeId)
+            switch (jobTypeId)
             {
-                case 2:
+                case (int)JobType.Booking:
                     return "Booking";
 
-                case 3:
+                case (int)JobType.Connote:
                     return "Connote";
 
-                case 1:
+                case (int)JobType.Quote:
                     return "Quote";
             }
             return "Unknown";
@@ -333,7 +333,7 @@ namespace JallaDex.Common
         }
         public static async void CheckAndUpdateReports(List<SystemSettingVM> systemsettings, bool RewriteAll = false)
         {
-            int[] reportTypes = new[] { 21, 22, 23, 24, 25 };
+            int[] reportTypes = new[] { (int)SystemSettings.ConnoteRPTFile, (int)SystemSettings.ConnoteLabelRPTFile, (int)SystemSettings.BookingRPTFile, (int)SystemSettings.BookingLabelRPTFile, (int)SystemSettings.QuoteRPTFile };
             var _reports = systemsettings.Where(s => reportTypes.Contains(s.Type)).ToList();
             foreach (var item in _reports)
             {
