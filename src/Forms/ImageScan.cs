@@ -215,19 +215,19 @@ namespace JallaDex.Forms
                 Cursor = Cursors.AppStarting;
                 if (lstScanner.Items.Count > 0)
                 {
-                    int idxstate = lstScanner.SelectedIndex;
-                    if (idxstate >= 0)
+                    int selectedIndex = lstScanner.SelectedIndex;
+                    if (selectedIndex >= 0)
                     {
                         if (RdTwain.Checked)
                         {
                             // select the TWAIN source                            
-                            IsSorceOpened = gdPictureImaging.TwainOpenSource(this.Handle, lstScanner.Items[idxstate].ToString().Trim());
+                            IsSorceOpened = gdPictureImaging.TwainOpenSource(this.Handle, lstScanner.Items[selectedIndex].ToString().Trim());
 
                         }
                         else
                         {
                             // select the WIA source
-                            IsSorceOpened = gdPictureImaging.WiaOpenSource(gdPictureImaging.WiaGetSourceID(idxstate + 1));
+                            IsSorceOpened = gdPictureImaging.WiaOpenSource(gdPictureImaging.WiaGetSourceID(selectedIndex + 1));
                         }
                         if (!IsSorceOpened)
                         {
@@ -1071,7 +1071,7 @@ namespace JallaDex.Forms
                 if (file.Exists)
                 {
                     // Overwrite is allowed, but the target name is new on every call.
-                    var cf = file.CopyTo(tImageFile, true);
+                    file.CopyTo(tImageFile, true);
                     var scan = new Scan
                     {
                         ImagePath = tImageFile,
